@@ -116,6 +116,7 @@ namespace TrayRunner
       // OkButton
       // 
       this.OkButton.AutoSize = true;
+      this.OkButton.Enabled = false;
       this.OkButton.Location = new System.Drawing.Point(120, 160);
       this.OkButton.Margin = new System.Windows.Forms.Padding(0);
       this.OkButton.Name = "OkButton";

@@ -84,9 +84,9 @@ namespace TrayRunner
       {
         if (s.ToLower().EndsWith(".trp"))
         {
-          // Keep the part after the last backslash and drop the four-character ".trp", so
-          // "C:\data\Web.trp" lists as "Web".
-          string[] strs = s.Split('\\');
+          // Keep the part after the last directory separator and drop the four-character ".trp", so
+          // "C:\data\Web.trp" (or "/data/Web.trp") lists as "Web".
+          string[] strs = s.Split(Path.DirectorySeparatorChar);
           string str = strs[strs.Length - 1];
           Profile.Items.Add(str.Substring(0, str.Length - 4));
         }

@@ -54,6 +54,14 @@ namespace TrayRunner.Tests
       return (ComboBox)dialog.Controls["Profile"];
     }
 
+    private static List<string> ProfileNames(Form dialog)
+    {
+      List<string> names = new List<string>();
+      foreach (object item in Profile(dialog).Items) names.Add((string)item);
+      names.Sort();
+      return names;
+    }
+
     private SettingsDialog Save(string name)
     {
       SettingsDialog dialog = Open();
@@ -119,6 +127,34 @@ namespace TrayRunner.Tests
       Press(dialog, "CnclButton");
 
       Assert.False(dialog.Visible);
+      Assert.Empty(Directory.GetFiles(DataFile("")));
+    }
+
+    [Fact]
+    public void ProfileListShowsPlainNames()
+    {
+      Save("Web");
+      Save("Db");
+      SettingsDialog dialog = Open();
+      Assert.Equal(new[] { "Db", "Web" }, ProfileNames(dialog));
+
+      Profile(dialog).SelectedItem = "Web";
+      Press(dialog, "DeleteButton");
+      Assert.Equal(new[] { "Db" }, ProfileNames(dialog));
+    }
+
+    [Fact]
+    public void BlankNameCannotBeSaved()
+    {
+      SettingsDialog dialog = Open();
+      Assert.False(dialog.Controls["OkButton"].Enabled);
+      dialog.Controls["Profile"].Text = "   ";
+      Assert.False(dialog.Controls["OkButton"].Enabled);
+      dialog.Controls["Profile"].Text = "Web";
+      Assert.True(dialog.Controls["OkButton"].Enabled);
+
+      dialog.Controls["Profile"].Text = "   ";
+      Press(dialog, "OkButton");
       Assert.Empty(Directory.GetFiles(DataFile("")));
     }
 

@@ -32,6 +32,7 @@ namespace TrayRunner
       {
         File.Delete(filename);
       }
+      File.Delete(TrayRunner.GetDataPath(Profile.Text + ".trp.image"));
       LoadProfileItems();
       Profile.Text = "";
       FileName.Text = "";
@@ -62,6 +63,7 @@ namespace TrayRunner
         SetIconButtonImage(dialog.FileName);
         newIconFilename = dialog.FileName;
       }
+      dialog.Dispose();
       // The file dialog can change the process's current directory, so put it back whatever the
       // result.
       Directory.SetCurrentDirectory(currentDirectory);
@@ -138,6 +140,7 @@ namespace TrayRunner
       {
         image = DrawingTool.Read(filename, 16, 16);
       }
+      if (IconButton.BackgroundImage != null) IconButton.BackgroundImage.Dispose();
       IconButton.BackgroundImage = image;
     }
 

@@ -71,8 +71,7 @@ namespace TrayRunner
 
     private void IconButton_KeyUp(object sender, KeyEventArgs e)
     { // Delete backgound image from IconButton.
-      // 46 is the Delete key.
-      if (e.KeyValue == 46)
+      if (e.KeyCode == Keys.Delete)
       {
         IconButton.BackgroundImage = null;
         newIconFilename = "";
